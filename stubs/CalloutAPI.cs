@@ -7,20 +7,12 @@ using System.Threading.Tasks;
 namespace CalloutAPI
 {
     [AttributeUsage(AttributeTargets.Class)]
-    public class CalloutPropertiesAttribute : Attribute
+    public class CalloutPropertiesAttribute(string name, string author, string version, Callout.Probability probability) : Attribute
     {
-        public CalloutPropertiesAttribute(string name, string author, string version, Callout.Probability probability)
-        {
-            Name = name;
-            Author = author;
-            Version = version;
-            Probability = probability;
-        }
-
-        public string Name { get; }
-        public string Author { get; }
-        public string Version { get; }
-        public Callout.Probability Probability { get; }
+        public string Name => name;
+        public string Author => author;
+        public string Version => version;
+        public Callout.Probability Probability => probability;
     }
 
     public abstract class Callout

@@ -4,24 +4,7 @@ using System;
 
 namespace CitizenFX.Core
 {
-    public struct Vector3
-    {
-        public float X;
-        public float Y;
-        public float Z;
-
-        public Vector3(float x, float y, float z)
-        {
-            X = x;
-            Y = y;
-            Z = z;
-        }
-
-        public override string ToString()
-        {
-            return "(" + X + ", " + Y + ", " + Z + ")";
-        }
-    }
+    public record struct Vector3(float X, float Y, float Z);
 
     public enum BlipColor { Yellow }
 
@@ -37,34 +20,22 @@ namespace CitizenFX.Core
         }
     }
 
-    public class Ped
+    public class Ped(PedHash model, Vector3 position)
     {
-        public Ped(PedHash model, Vector3 position)
-        {
-            Model = model;
-            Position = position;
-            Task = new Tasks(this);
-        }
-
-        public PedHash Model { get; }
-        public Vector3 Position { get; }
+        public PedHash Model => model;
+        public Vector3 Position => position;
         public bool AlwaysKeepTask { get; set; }
         public bool BlockPermanentEvents { get; set; }
-        public Tasks Task { get; }
+        public Tasks Task => new Tasks { Ped = this };
     }
 
     public class Tasks
     {
-        Ped ped;
-
-        public Tasks(Ped ped)
-        {
-            this.ped = ped;
-        }
+        internal Ped Ped;
 
         public void FightAgainst(Ped target)
         {
-            Console.WriteLine(ped.Model + " fights " + target.Model);
+            Console.WriteLine(Ped.Model + " fights " + target.Model);
         }
     }
 }
