@@ -29,17 +29,17 @@ namespace BeachFight
         /// </summary>
         Vector3[] suspectCoords = new Vector3[9]
         {
-            new Vector3(-1493f, -1290f, 104),
-            new Vector3(-1496f, -1289f, 220),
-            new Vector3(-1497f, -1292f, 320),
+            new Vector3(-1493f, -1290f, 0),
+            new Vector3(-1496f, -1289f, 0),
+            new Vector3(-1497f, -1292f, 0),
 
-            new Vector3(-1237f, -1675f, 60),
-            new Vector3(-1239f, -1673f, 231),
-            new Vector3(-1239f, -1675f, 282),
+            new Vector3(-1237f, -1675f, 0),
+            new Vector3(-1239f, -1673f, 0),
+            new Vector3(-1239f, -1675f, 0),
 
-            new Vector3(-2015f, -685f, 43),
-            new Vector3(-2016f, -683f, 224),
-            new Vector3(-2014f, -684f, 73),
+            new Vector3(-2015f, -685f, 0),
+            new Vector3(-2016f, -683f, 0),
+            new Vector3(-2014f, -684f, 0),
         };
 
         Random random = new Random();

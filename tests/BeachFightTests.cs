@@ -55,12 +55,13 @@ public class BeachFightTests
             seen[spot] = true;
             await callout.Init();
             Assert.Contains(lines[spot], printed.ToString());
-            MatchCollection spawned = Regex.Matches(printed.ToString(), @"Spawned (\w+) at Vector3 { X = (\S+), Y = (\S+),");
+            MatchCollection spawned = Regex.Matches(printed.ToString(), @"Spawned (\w+) at Vector3 { X = (\S+), Y = (\S+), Z = (\S+) }");
             Assert.Equal(new[] { "MusclbeacAMY01", "Surfer01AMY", "Beach01AMO" }, spawned.Select(m => m.Groups[1].Value));
             foreach (Match m in spawned)
             {
                 Assert.InRange(float.Parse(m.Groups[2].Value) - callout.Location.X, -5, 5);
                 Assert.InRange(float.Parse(m.Groups[3].Value) - callout.Location.Y, -5, 5);
+                Assert.InRange(float.Parse(m.Groups[4].Value) - callout.Location.Z, -5, 5);
             }
         }
         Assert.All(seen, Assert.True);
