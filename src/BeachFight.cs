@@ -63,7 +63,7 @@ namespace BeachFight
         public async override Task Init()
         {
             OnAccept(75f, BlipColor.Yellow, BlipSprite.BigCircle, 100);
-            Vector3 pedSpawned  = new Vector3();
+            Vector3 pedLoc = new Vector3();
             Vector3 pedLoc2 = new Vector3();
             Vector3 pedLoc3 = new Vector3();
 
@@ -71,28 +71,28 @@ namespace BeachFight
             // the announcement.
             if (jobSelect == 0)
             {
-                pedSpawned = suspectCoords[0];
+                pedLoc = suspectCoords[0];
                 pedLoc2 = suspectCoords[1];
                 pedLoc3 = suspectCoords[2];
                 DrawSubtitle("[CONTROL]: Multiple calls coming in, Fight by the lifeguard's hut.", 5000);
             }
             if (jobSelect == 1)
             {
-                pedSpawned = suspectCoords[3];
+                pedLoc = suspectCoords[3];
                 pedLoc2 = suspectCoords[4];
                 pedLoc3 = suspectCoords[5];
                 DrawSubtitle("[CONTROL]: I've got a fight in progress, on the beach volleyball courts.", 5000);
             }
             if (jobSelect == 2)
             {
-                pedSpawned = suspectCoords[6];
+                pedLoc = suspectCoords[6];
                 pedLoc2 = suspectCoords[7];
                 pedLoc3 = suspectCoords[8];
                 DrawSubtitle("[CCTV CONTROL]: Can I have a unit? There's some males fighting on the beachfront.", 5000);
             }
 
 
-            suspect = await SpawnPed(PedHash.MusclbeacAMY01, pedSpawned, 0.0f);
+            suspect = await SpawnPed(PedHash.MusclbeacAMY01, pedLoc, 0.0f);
             suspect2 = await SpawnPed(PedHash.Surfer01AMY, pedLoc2, 0.0f);
             suspect3 = await SpawnPed(PedHash.Beach01AMO, pedLoc3, 0.0f);
             // Keeping their task and blocking permanent events keeps the peds on the fight order
