@@ -51,7 +51,7 @@ namespace BeachFight
         public BeachFight()
         {
             // Next's upper bound is exclusive, so jobSelect is 0 to 2, one per jobcoords entry.
-            jobSelect = random.Next(0,3);
+            jobSelect = random.Next(0, jobcoords.Length);
             location = jobcoords[jobSelect];
             InitBase(location);
             ShortName = "Fight On The Beach";
